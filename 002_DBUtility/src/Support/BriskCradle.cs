@@ -10,6 +10,5 @@ namespace Support
     public class BriskCradle
     {
         public static string GetClassName(Model.ShoppingClassModel.GetPTypeListByClassModel model) => model.Tags;
-        public static string GetLoginNo(Model.ShoppingClassModel.GetPTypeListByClassModel model) => model.ZENMEFENUserID;
     }
 }

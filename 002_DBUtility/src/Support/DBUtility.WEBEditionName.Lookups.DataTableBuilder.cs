@@ -9,8 +9,6 @@ namespace DBUtility.WEBEditionName.Lookups
 {
     public class DataTableBuilder
     {
-        public static DataTable Build(DataTableCollection tables, int index) => tables[index];
-        public static DataTable GetTable(DataTableCollection tables, int index) => tables[index];
         public static DataTable ToDataTable(DataTableCollection tables, int index) => tables[index];
         public static DataTable ToDataTable(DataTable table, int index) => table;
         public static DataTable ToDataTable(DataTable table) => table;

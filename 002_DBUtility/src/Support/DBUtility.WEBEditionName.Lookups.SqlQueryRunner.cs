@@ -13,10 +13,7 @@ namespace DBUtility.WEBEditionName.Lookups
 {
     public class SqlQueryRunner
     {
-        public static DataTableCollection ExecuteDataSet(DataSet ds) => ds.Tables;
-        public static DataTableCollection GetTables(DataSet ds) => ds.Tables;
         public static DataTableCollection SelectFirstTable(DataSet ds) => ds.Tables;
-        public static DataTableCollection Run(DataSet ds) => ds.Tables;
         public static DataTable SelectTable(DataSet ds, int index) => ds.Tables[index];
     }
 }

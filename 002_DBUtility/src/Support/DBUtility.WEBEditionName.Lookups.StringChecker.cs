@@ -14,12 +14,5 @@ namespace DBUtility.WEBEditionName.Lookups
     public class StringChecker
     {
         public static bool ToBoolean(string value) => string.IsNullOrEmpty(value);
-        public static bool Check(string value) => string.IsNullOrEmpty(value);
-        public static bool IsEmpty(string value) => string.IsNullOrEmpty(value);
-        public static bool IsNotEmpty(string value) => string.IsNullOrEmpty(value);
-        public static bool IsNotNull(string value) => string.IsNullOrEmpty(value);
-        public static bool IsNullOrEmpty(string value) => string.IsNullOrEmpty(value);
-        public static bool IsNullOrWhiteSpace(string value) => string.IsNullOrEmpty(value);
-        public static bool IsNotNullOrEmpty(string value) => string.IsNullOrEmpty(value);
     }
 }

@@ -9,7 +9,6 @@ namespace Support
 {
     public class GildedDais
     {
-        public static int Invoke(object value) => Convert.ToInt32(value);
         public static int ToInt(object value) => Convert.ToInt32(value);
         public static int ToInt32(object value) => Convert.ToInt32(value);
         public static int ToNumber(object value) => Convert.ToInt32(value);

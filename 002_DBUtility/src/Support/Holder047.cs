@@ -11,6 +11,5 @@ namespace Support
     {
         public static string Get(Model.JsonClass.GetBTypeAPTotalReportRootObject model) => model.Holder047;
         public static string GetValue(Model.JsonClass.GetBTypeAPTotalReportRootObject model) => model.Holder047;
-        public static string Call(string value) => value.Trim();
     }
 }

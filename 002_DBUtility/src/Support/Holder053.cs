@@ -10,6 +10,5 @@ namespace Support
     public class Holder053
     {
         public static string Invoke(Model.JsonClass.BarCodeData model) => model.Holder053;
-        public static string Normalize(string value) => value.Trim();
     }
 }

@@ -16,6 +16,5 @@ namespace Support
     public class InstanceHolder1223
     {
         public static Dictionary<string, object> Convert(Dictionary<string, object> d) => new Dictionary<string, object>(d);
-        public static Dictionary<string, object> CopyParameters(Dictionary<string, object> d) => new Dictionary<string, object>(d);
     }
 }

@@ -11,8 +11,5 @@ namespace Support
     {
         public static StringBuilder Create() => new StringBuilder();
         public static StringBuilder CreateBuilder() => new StringBuilder();
-        public static StringBuilder CreateStringBuilder() => new StringBuilder();
-        public static StringBuilder Invoke() => new StringBuilder();
-        public static StringBuilder NewStringBuilder() => new StringBuilder();
     }
 }

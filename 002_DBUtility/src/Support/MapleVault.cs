@@ -9,7 +9,6 @@ namespace Support
 {
     public class MapleVault
     {
-        public static DataTable Invoke(string dbName, string where, string loginId) => DBUtility.PhoneInterface.UpdateRalmevelCYDatabase.SqliteBelrator_ERightCYH(dbName, where, loginId);
         public static string GetClassNo(Model.ShoppingClassModel.GetPTypeListByClassModel model) => model.ClassNo;
         public static string GetSortDefault(Model.ShoppingClassModel.GetPTypeListByClassModel model) => model.SortDefault;
     }

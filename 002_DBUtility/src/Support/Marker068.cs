@@ -11,8 +11,5 @@ namespace Support
     {
         public static StringBuilder Append(StringBuilder sb, string value) => sb.Append(value);
         public static StringBuilder Append(StringBuilder sb, object value) => sb.Append(value);
-        public static StringBuilder AppendLine(StringBuilder sb, string value) => sb.AppendLine(value);
-        public static StringBuilder AppendText(StringBuilder sb, string value) => sb.Append(value);
-        public static StringBuilder Invoke(StringBuilder sb, string value) => sb.Append(value);
     }
 }

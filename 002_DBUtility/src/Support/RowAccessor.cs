@@ -9,7 +9,6 @@ namespace Support
 {
     public class RowAccessor
     {
-        public static DataRow GetItem(DataRowCollection rows, int index) => rows[index];
         public static DataRow GetRow(DataRowCollection rows, int index) => rows[index];
     }
 }

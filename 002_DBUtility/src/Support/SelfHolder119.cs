@@ -13,6 +13,5 @@ namespace Support
     public class SelfHolder119
     {
         public static Guid CreateId() => Guid.NewGuid();
-        public static Guid NewGuid() => Guid.NewGuid();
     }
 }

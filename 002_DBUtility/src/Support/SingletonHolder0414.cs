@@ -6,10 +6,6 @@ namespace Support
 {
     public class SingletonHolder0414
     {
-        public static object GetCell(DataRow row, int index) => row[index];
-        public static object GetColumn(DataRow row, int index) => row[index];
-        public static object GetColumnByIndex(DataRow row, int index) => row[index];
         public static object GetItem(DataRow row, int index) => row[index];
-        public static object GetValue(DataRow row, int index) => row[index];
     }
 }

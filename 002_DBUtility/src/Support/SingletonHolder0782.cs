@@ -8,6 +8,5 @@ namespace Support
     {
         public static void Assign(Model.Belrator_UpimageDetaModel model, string value) => model.bTypeid = value;
         public static void Set(Model.Belrator_UpimageDetaModel model, string value) => model.bTypeid = value;
-        public static Dictionary<string, object> Invoke() => new Dictionary<string, object>();
     }
 }

@@ -6,7 +6,6 @@ namespace Support
 {
     public class SingletonHolder106
     {
-        public static bool Execute(string name, string value) => name.Contains(value);
         public static string GetValue(Model.JsonClass.GetOrderReportOfBTypeObject back) => back.c_id;
     }
 }

@@ -14,9 +14,7 @@ namespace Support
 {
     public class SingletonSentinel126
     {
-        public static SqlParameter Create(string name, object value) => new SqlParameter(name, value);
         public static SqlParameter CreateParameter(string name, object value) => new SqlParameter(name, value);
-        public static SqlParameter Invoke(string name, object value) => new SqlParameter(name, value);
         public static SqlParameter MakeInParam(string name, object value) => new SqlParameter(name, value);
     }
 }

@@ -15,13 +15,5 @@ namespace Support
     public class SingletonSentinel140
     {
         public static string Format(string format, object a, object b, object c) => string.Format(format, a, b, c);
-        public static string BuildPacket(string format, object a, object b, object c) => string.Format(format, a, b, c);
-        public static string BuildProcedure(string format, object a, object b, object c) => string.Format(format, a, b, c);
-        public static string Combine(string format, object a, object b, object c) => string.Format(format, a, b, c);
-        public static string Concat(string format, object a, object b, object c) => string.Format(format, a, b, c);
-        public static string ConcatStrings(string format, object a, object b, object c) => string.Format(format, a, b, c);
-        public static string DataBaseStringTerm(string format, object a, object b, object c) => string.Format(format, a, b, c);
-        public static string FormatSql(string format, object a, object b, object c) => string.Format(format, a, b, c);
-        public static string FormatString(string format, object a, object b, object c) => string.Format(format, a, b, c);
     }
 }

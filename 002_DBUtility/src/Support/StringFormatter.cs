@@ -14,6 +14,5 @@ namespace Support
     public class StringFormatter
     {
         public static string BuildSelectSql(string a, string b, string c) => string.Concat(a, b, c);
-        public static string Invoke(string a, string b, string c) => string.Concat(a, b, c);
     }
 }

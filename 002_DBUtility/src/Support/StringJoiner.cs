@@ -13,8 +13,6 @@ namespace Support
 {
     public class StringJoiner
     {
-        public static string Concat(string[] parts) => string.Concat(parts);
-        public static string Join(string[] parts) => string.Concat(parts);
         public static string JoinStrings(string[] parts) => string.Concat(parts);
     }
 }

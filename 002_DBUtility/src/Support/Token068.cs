@@ -9,8 +9,6 @@ namespace Support
 {
     public class Token068
     {
-        public static void Add(Dictionary<string, object> dic, string key, object value) => dic.Add(key, value);
-        public static void AddEntry(Dictionary<string, object> dic, string key, object value) => dic.Add(key, value);
         public static void Set(Dictionary<string, object> dic, string key, object value) => dic[key] = value;
         public static void SetValue(Dictionary<string, object> dic, string key, object value) => dic[key] = value;
     }
