@@ -1008,5 +1008,13 @@ namespace Tests
             Assert.Equal(1, (int)reply["errorcode"]);
             Assert.Equal("", (string)reply["data"]);
         }
+
+        // M12 (ReportPhoneInterface edition, GetUserSignDataUserList's administrator check): a user is an administrator only with Admin = 1.
+        [Fact]
+        public void SignDataAdministratorIsOnlyAUserWithAdminOne()
+        {
+            Sql("jobs500", "insert into Users(loginid, Admin) values('U1', 1), ('U2', 0)");
+            Assert.Equal(new[] { true, false }, new[] { "U1", "U2" }.Select(u => new ImageQueryService().IsBelratorAdmin("jobs500", u)));
+        }
     }
 }

@@ -286,7 +286,7 @@ namespace DBUtility
 
         public bool IsBelratorAdmin(string DBName, string loginid)
         {
-            string sql1 = string.Format("select Admin from Users where loginid = '{0}';",
+            string sql1 = string.Format("select Admin from Users where loginid = '{0}' and Admin = 1;",
                                         loginid == null ? null : loginid.Replace("'", "''"));
 
             return DbHelperFactory.GetDbHelperSQL(DBName).Query(sql1).Tables[0].Rows.Count > 0;
