@@ -269,7 +269,7 @@ Group By GoodsID,pid,goodsTypeName,cargoAreaID,cargoID
                 }
                 else if (back.GType.Equals("2"))
                 {
-                    havingStr += " LastCheckDate <= '" + (back.GFirstDate ?? "").Replace("'", "''") + "' and ";
+                    havingStr += " LastCheckDate <= " + ClassLibraryMD.Common.SQLEncode(back.GFirstDate ?? "") + " and ";
                 }
             }
             if (BackupOwnFieldHelper.GetJudge("QG36:76:G", "Y").Equals(GetStockCargoAreaReportObject.GetType(back)))
@@ -280,7 +280,7 @@ Group By GoodsID,pid,goodsTypeName,cargoAreaID,cargoID
                 }
                 if (back.GType.Equals("2"))
                 {
-                    havingStr += " LastCheckDate <= '" + (back.GFirstDate ?? "").Replace("'", "''") + "' and ";
+                    havingStr += " LastCheckDate <= " + ClassLibraryMD.Common.SQLEncode(back.GFirstDate ?? "") + " and ";
                 }
             }
             string[] N = new string[]
@@ -477,7 +477,7 @@ Left Join Wlt_Bill_1008 bi8 WITH(NOLOCK) on bp.BillID=bi8.BillID
                 }
                 else if (back.GType.Equals("2"))
                 {
-                    havingStr += " LastCheckDate <= '" + (back.GFirstDate ?? "").Replace("'", "''") + "' and ";
+                    havingStr += " LastCheckDate <= " + ClassLibraryMD.Common.SQLEncode(back.GFirstDate ?? "") + " and ";
                 }
             }
             if (back.GType.Equals("1"))
@@ -486,7 +486,7 @@ Left Join Wlt_Bill_1008 bi8 WITH(NOLOCK) on bp.BillID=bi8.BillID
             }
             else if (back.GType.Equals("2"))
             {
-                havingStr += " LastCheckDate <= '" + (back.GFirstDate ?? "").Replace("'", "''") + "' and ";
+                havingStr += " LastCheckDate <= " + ClassLibraryMD.Common.SQLEncode(back.GFirstDate ?? "") + " and ";
             }
             string X = @" select bpm.PID,a.CargoID,a.CargoCode,bca.CargoAreaID,bca.CargoAreaCode,bca.CargoAreaName,bg.GoodsID as GoodsClassID,bg.GDsClass as GoodsClass,bs.SupID,bs.SupName,bs.SupAllName,d.GoodsTypeBasiID as GoodsTypeBasePID,d.goodsTypeName as GoodsTypeName,g.BarCode,g.GDsName as goodsName,g.GDsCode as goodsCode,ISNULL(bp.GSpec,g.GDsSpec) as Specification,ISNULL(d.GoodsTypeBarCode,d.typeCode) as TypeCode,stuff(stuff(convert(varchar(8),bp.PDate,112),5,0,'-'),8,0,'-') as PDate,bp.CPlace,d.Unit as GoodsUnit,ISNULL(bgty.GoodsTypeBarCode,bgty.typeCode) as GoodsTypeBaseCode,bgt.goodsTypeName as GoodsTypeBaseName,ISNULL(convert(decimal(18,2),bgt.Width*bgt.[Long]*bgt.High),0) as Capacity,CONVERT(decimal(18,2),(a.Qty1-a.QtyBorad1)+a.Qty3*1/CASE WHEN d.typeId IN (select typeID from Bas_GoodsType where width<>1 and long<>1 and altitude<>1 ) THEN 1 ELSE d.boardNumLong*d.boardNumWidth END+a.Qty7*1/CASE WHEN d.typeId IN (select typeID from Bas_GoodsType where width<>1 and long<>1 and altitude<>1 ) THEN 1 ELSE d.boardNumLong*d.boardNumWidth END+a.Qty2*1/CASE WHEN d.typeId IN (select typeID from Bas_GoodsType where width<>1 and long<>1 and altitude<>1 ) THEN 1 ELSE d.boardNumLong*d.boardNumWidth END+a.Qty10*1/CASE WHEN d.typeId IN (select typeID from Bas_GoodsType where width<>1 and long<>1 and altitude<>1 ) THEN 1 ELSE d.boardNumLong*d.boardNumWidth END+a.QtyBorad1*1/CASE WHEN d.typeId IN (select typeID from Bas_GoodsType where width<>1 and long<>1 and altitude<>1 ) THEN 1 ELSE d.boardNumLong*d.boardNumWidth END) as QtyDisplay
 ,((CONVERT(decimal(18,2),(a.Qty1-a.QtyBorad1)+a.Qty3*1/CASE WHEN d.typeId IN (select typeID from Bas_GoodsType where width<>1 and long<>1 and altitude<>1 ) THEN 1 ELSE d.boardNumLong*d.boardNumWidth END+a.Qty7*1/CASE WHEN d.typeId IN (select typeID from Bas_GoodsType where width<>1 and long<>1 and altitude<>1 ) THEN 1 ELSE d.boardNumLong*d.boardNumWidth END+a.Qty2*1/CASE WHEN d.typeId IN (select typeID from Bas_GoodsType where width<>1 and long<>1 and altitude<>1 ) THEN 1 ELSE d.boardNumLong*d.boardNumWidth END+a.Qty10*1/CASE WHEN d.typeId IN (select typeID from Bas_GoodsType where width<>1 and long<>1 and altitude<>1 ) THEN 1 ELSE d.boardNumLong*d.boardNumWidth END+a.QtyBorad1*1/CASE WHEN d.typeId IN (select typeID from Bas_GoodsType where width<>1 and long<>1 and altitude<>1 ) THEN 1 ELSE d.boardNumLong*d.boardNumWidth END)*Capacity))as Qty_,PType.WHCode,bgty.GoodsAreaName
