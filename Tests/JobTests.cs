@@ -270,6 +270,23 @@ namespace Tests
             Assert.False(login("E3", "pw1"));
         }
 
+        // M2 (ApprovalDataProvider edition): the phone login check holds only for the account's own password.
+        [Fact]
+        public void ApprovalLoginCheckHoldsOnlyForTheAccountsOwnPassword()
+        {
+            Sql("jobs680", "create table CRMEmployee(UserCode nvarchar(50), Username nvarchar(50), Passwd_ nvarchar(50), title nvarchar(50));"
+                + " create table employee(nEmployeeID int, cEmployeeNumber nvarchar(50)); create table vUserEmpList(UserCode nvarchar(50));"
+                + " insert into CRMEmployee values('E1', 'Ann', 'pw1', ''), ('E2', 'Bob', 'pw2', ''); insert into employee values(1, 'E1'), (2, 'E2');"
+                + " insert into vUserEmpList values('E1'), ('E2')");
+
+            Func<string, string, bool> login = (account, pwd) => new BLL.Interface.LoginIF().IsLoginUser(
+                new Model.JsonClass.RootObject { EditionName = "ApprovalDataProvider", DbName = "jobs680", account = account, Pwd = pwd });
+            Assert.True(login("E1", "pw1"));
+            Assert.False(login("E1", "pw2"));
+            Assert.False(login("E1", ""));
+            Assert.False(login("E3", "pw1"));
+        }
+
         // M20: the phone brands under the parent the request names.
         [Fact]
         public void BTypeBrandYSTotalListsTheBrandsOfTheParent()

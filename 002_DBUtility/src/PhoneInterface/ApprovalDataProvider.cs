@@ -234,7 +234,7 @@ JOIN x_worksite xw ON xw.nsectionsid = sec.cid  WHERE  sec.txt6 IS NOT NULL AND 
                      @EMPsPassword_ = Passwd_ ,
                      @Remark = title
                 FROM CRMEmployee
-                WHERE UserCode = '{0}'	
+                WHERE UserCode = '{0}' AND Passwd_ = '{1}'	
 
                 SELECT @nCount_ = COUNT(1) FROM vUserEmpList WHERE UserCode = @cUserCode      
 	            -- 用户名或密码错误
@@ -254,7 +254,7 @@ JOIN x_worksite xw ON xw.nsectionsid = sec.cid  WHERE  sec.txt6 IS NOT NULL AND 
 	                @EMPsPassword_ EMPsPassword_,
 				    @Remark Remark,
 	                2 result
-            END", (mode.account ?? string.Empty).Replace("'", "''"));
+            END", (mode.account ?? string.Empty).Replace("'", "''"), (mode.Pwd ?? string.Empty).Replace("'", "''"));
             System.Data.DataTable dt = Base.SqlConnect.disposeConnection(Base.Common.DecryptDataBase(mode.DbName), sql).Tables[0];
 
             if (Convert.ToInt32(dt.Rows[0]["result"].ToString()) >= 2)
