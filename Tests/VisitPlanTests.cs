@@ -1,5 +1,7 @@
 using System;
+using System.Configuration;
 using System.Data;
+using System.IO;
 using DBUtility;
 using EVTAVIA;
 using Newtonsoft.Json;
@@ -36,6 +38,24 @@ namespace Tests
             Assert.Single(plans.Rows);
             Assert.Equal("7", plans.Rows[0]["EID"]);
             Assert.Equal("Visit", plans.Rows[0]["Title"]);
+        }
+
+        // M11: a plan the id check refuses (no staff id) stores no photo; a plan that passes it stores its photo.
+        [Fact]
+        public void AddPlanRefusedByTheIdCheckStoresNoPhoto()
+        {
+            Func<string, string> add = eid => service.AddPlan(JsonConvert.SerializeObject(new
+            {
+                CompID = "jobs660", EID = eid, ContactIDs = "3", PlanType = "2", Title = "Visit", Details = "Shop B",
+                Destination = "High St", Longitude = "116.40", Latitude = "39.90", PlanDate = "2025-06-01", ContactTel = "",
+                Photo = Convert.ToBase64String(new byte[] { 0xFF, 0xD8, 0xFF, 0xE0, 1, 2 })
+            }));
+            string folder = ConfigurationManager.AppSettings["FilePath"] + "jobs660/7/";
+
+            Assert.Equal("\"DBERROR\"", add(""));
+            Assert.False(File.Exists(folder + ".jpg"));
+            Assert.Equal("1", add("8"));
+            Assert.True(File.Exists(folder + "8.jpg"));
         }
 
         // M11: the user's plans come from the SQLite file the user id names, those made after the asked time only.

@@ -192,14 +192,14 @@ namespace EVTAVIA
             tmpEntity.BillID = DateTime.Now.ToString(ConstUtil.ORDERNUMBER41);//行程编号自动生成
             tmpEntity.ContactTel = entity.ContactTel;//对方电话
 
+            if (GetDataType.CheckID(entity.EID.ToString(), entity.CompID))
+            {
+                return JsonConvert.SerializeObject(WlgjCommon.Common.ConstUtil.DBERROR);
+            }
             if ((string.IsNullOrEmpty(entity.Photo) ? 1 : 0) == 0)
             {
                 BLL.Interface.SubmitBill addPhoto = new BLL.Interface.SubmitBill();
                 bool IsResult = addPhoto.NoAddPhoto(ConstUtil.IN_GOBILL, entity.CompID, entity.Photo, "", entity.EID);
-            }
-            if (GetDataType.CheckID(entity.EID.ToString(), entity.CompID))
-            {
-                return JsonConvert.SerializeObject(WlgjCommon.Common.ConstUtil.DBERROR);
             }
             //计划保存的返回值，修改了之后返回对应的数字
             return (theBLL.Add(entity.CompID, tmpEntity) > 0) ? ConstUtil.SENDCODE : WlgjCommon.Common.ConstUtil.DBERROR;
