@@ -83,7 +83,7 @@ namespace DBUtility.PhoneInterface
             arrProcedure[IntConstants.GetInt(298032)] = strWHIDGroup;
             arrProcedure[IntConstants.GetInt(298036)] = StringTable.GetString(6915065);
             arrProcedure[IntConstants.GetInt(298040)] = Marker070.Get(model);
-            arrProcedure[IntConstants.GetInt(298044)] = ProtectedHolder063.Get(model);
+            arrProcedure[IntConstants.GetInt(298044)] = model.DateType;
             string strSql = string.Format(string.Concat(arrProcedure), Holder047.Get(model), iFlag, BTypeIDS);
             return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(Marker044.Get(model)), strSql).Tables[IntConstants.GetInt(298048)];
         }
