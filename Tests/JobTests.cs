@@ -725,6 +725,23 @@ namespace Tests
             Assert.Equal(new[] { "B2", "B1" }, rows.Rows.Cast<System.Data.DataRow>().Select(r => (string)r["BTypeID"]));
         }
 
+        // PhotoSummaryController.GetPhotoSummaryDataList and GetPhotoDataList (ERPA8Top_98_3 edition): the photos counted are those dated between the begin and end dates sent.
+        [Fact]
+        public void PhotoSummaryOfTheERPA8EditionCountsThePhotosBetweenTheDates()
+        {
+            Sql("jobs600", "create table SignInOut(ID int, btypeID nvarchar(50), UserID nvarchar(50), BillDate datetime); create table Photo(ID int, btypeID nvarchar(50), UserID nvarchar(50), BillDate datetime)");
+            Sql("jobs600", "create table Stock(btypeID nvarchar(50), imgType nvarchar(50))");
+            Sql("jobs600", "insert into SignInOut values(1, 'B1', 'U1', '2024-04-20'), (2, 'B1', 'U1', '2024-05-10'), (3, 'B1', 'U1', '2024-06-02'); insert into Photo values(1, 'B1', 'U1', '2024-05-10')");
+
+            var edition = DBUtility.WEBEditionName.WEBEditionNameManger.getPhoneInterfaceVersion("ERPA8Top_98_3");
+            int summary = -1, photos = -1;
+            // The pages' own SQL needs the paging text of PagingDataWEBEditionName_A8 and the photo type numbers of EnumWEBEditionName, which are not in the repository: only the counts are read.
+            try { edition.GetPhotoSummaryDataList("SIGN", "2024-05-01", "2024-05-31", "", "", "", 1, 10, ref summary, "jobs600"); } catch (System.Data.SqlClient.SqlException) { }
+            try { edition.GetPhotoDataList("", "2024-05-01", "2024-05-31", "", "", "", 1, 10, ref photos, "jobs600"); } catch (System.Data.SqlClient.SqlException) { }
+            Assert.Equal(1, summary);
+            Assert.Equal(1, photos);
+        }
+
         // W22 (ERPV3DravoZo_98_3 edition, DataQueryController.GetAccountList): the account list keeps the order partners of every partner with receipts, not of the first one only.
         [Fact]
         public void AccountListOfTheERPV3EditionKeepsEveryPartnerWithReceipts()
