@@ -755,6 +755,17 @@ namespace Tests
             Assert.Equal(new[] { "Partner A1", "Partner B1" }, rows.Cast<System.Data.DataRow>().Select(r => (string)r["bizpartner"]).OrderBy(p => p));
         }
 
+        // ERPV3DravoZo_98_3 edition, GetUserConfigurationByHtml: the configuration of the name asked, a text name.
+        [Fact]
+        public void UserConfigurationByHtmlOfTheERPV3EditionFindsTheNamedConfiguration()
+        {
+            Sql("jobs601", "create table Base_UserConfiguration(Erp_ConfigurationName nvarchar(50), Erp_Value nvarchar(50), Erp_RowExists int)");
+            Sql("jobs601", "insert into Base_UserConfiguration values('PrintSetting', 'A4', 1), ('PrintSetting', 'A5', 0), ('Other', 'x', 1)");
+
+            System.Data.DataTable rows = DBUtility.WEBEditionName.WEBEditionNameManger.getPhoneInterfaceVersion("ERPV3DravoZo_98_3").GetUserConfigurationByHtml("jobs601", "PrintSetting");
+            Assert.Equal(new[] { "A4" }, rows.Rows.Cast<System.Data.DataRow>().Select(r => (string)r["Erp_Value"]));
+        }
+
         // W17 (ERPV3DravoZo_98_3 edition, DataQueryController.GetCustomerInfoWithMap): the selected customer is found by its id.
         [Fact]
         public void BTypeByUserSelectOfTheERPV3EditionFindsTheSelectedCustomer()

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Data.SqlClient;
 using System.Text;
 
 namespace DBUtility.WEBEditionName
@@ -158,8 +159,8 @@ namespace DBUtility.WEBEditionName
       string ConfigurationName)
     {
       StringBuilder strSql = new StringBuilder();
-      strSql.Append("select * from Base_UserConfiguration Where Erp_ConfigurationName=" + ConfigurationName + " AND Erp_RowExists=1");
-      return S.GetDataTable(DBName, CommandType.Text, strSql.ToString());
+      strSql.Append("select * from Base_UserConfiguration Where Erp_ConfigurationName=@ConfigurationName AND Erp_RowExists=1");
+      return DbHelperSQL.Query(DBName, strSql.ToString(), new SqlParameter("@ConfigurationName", ConfigurationName)).Tables[0];
     }
 
     public override System.Data.DataTable GetAlertUserConfiguration(string DBName)
