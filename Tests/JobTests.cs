@@ -1008,6 +1008,22 @@ namespace Tests
             Assert.Equal(3, total);
         }
 
+        // W28 (WebEditionDataAccess edition, WltDispatchController.GetBelratorCarLoadBillBody): the unpaid checked bills of the id list, each id a parameter.
+        [Fact]
+        public void CarLoadBillBodyOfTheWebEditionReadsTheBillsOfTheIdList()
+        {
+            Sql("jobs640", "create table REG_Reconciliation(v_id int, v_type int, vend_code nvarchar(50), vend_full_name nvarchar(50), v_paystatus int, v_checkstatus int);"
+                + " create table REG_ReconciliationDetail(v_id int, soorderid nvarchar(50), v_num nvarchar(50), detailid nvarchar(50), v_type int, stockid nvarchar(50), stock_num float, v_money float);"
+                + " create table REG_ReconciliationDetailBeginning(v_id int, soorderid nvarchar(50), v_num nvarchar(50), detailid nvarchar(50), v_type int, stockid nvarchar(50), stock_num float, v_money float)");
+            Sql("jobs640", "create table CRM_SaleOrderDetail(detailid nvarchar(50)); create table ARChkBillWithSpecialInvoice(v_id int); create table PUB_StockData(stockid nvarchar(50), stockname nvarchar(50), bao nvarchar(50));"
+                + " create table PUB_BAO(id nvarchar(50), appid nvarchar(50)); create table REG_ReconciliationPayMent(v_id int); create table REG_ReconciliationPayMentB(v_id int)");
+            Sql("jobs640", "insert into REG_Reconciliation values(1, 1, 'V1', 'Ann', 0, 1), (2, 1, 'V2', 'Bo', 0, 1), (3, 1, 'V3', 'Cy', 0, 1);"
+                + " insert into REG_ReconciliationDetail values(1, '', 'N1', 'D1', 1, 'P1', 2, 20), (2, '', 'N2', 'D2', 1, 'P1', 3, 30), (3, '', 'N3', 'D3', 1, 'P1', 4, 40); insert into PUB_StockData values('P1', 'Cup', '')");
+
+            System.Data.DataTable rows = DBUtility.WEBEditionName.WEBEditionNameManger.getPhoneInterfaceVersion("WebEditionDataAccess").GetBelratorCarLoadBillBody("1,3", "jobs640");
+            Assert.Equal(new[] { "1:N1:Cup", "3:N3:Cup" }, rows.Rows.Cast<System.Data.DataRow>().Select(r => r["v_id"] + ":" + r["v_num"] + ":" + r["stockname"]).OrderBy(s => s));
+        }
+
         private sealed class AuditTypes : DailyOfficeController
         {
             public AuditTypes(NameValueCollection form)
