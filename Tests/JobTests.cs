@@ -1024,6 +1024,25 @@ namespace Tests
             Assert.Equal(new[] { "1:N1:Cup", "3:N3:Cup" }, rows.Rows.Cast<System.Data.DataRow>().Select(r => r["v_id"] + ":" + r["v_num"] + ":" + r["stockname"]).OrderBy(s => s));
         }
 
+        // W11 (WebEditionDataAccess edition, WLTManageController.GetPromoGive): the gift promotions of the asked promotion types and sale item codes, newest first, with their count.
+        [Fact]
+        public void PromoGiveOfTheWebEditionKeepsThePromotionsOfTheAskedTypesAndItemCodes()
+        {
+            Sql("jobs641", "create table promotion0(pmid int, pmNumberID nvarchar(50), pmname nvarchar(50), pmStartDate datetime, pmEndDate datetime, pstartdatename nvarchar(50), penddatename nvarchar(50),"
+                + " remark nvarchar(50), saleitemid nvarchar(50), ptypeid int); create table promotion1(pmid int)");
+            Sql("jobs641", "insert into promotion0(pmid, pmNumberID, pmname, saleitemid, ptypeid) values(1, 'M1', 'A', 'S1', 1), (2, 'M2', 'B', 'S2', 1), (3, 'M3', 'C', 'S1', 2);"
+                + " insert into promotion1 values(1), (2), (3)");
+
+            int counts = 0;
+            var edition = DBUtility.WEBEditionName.WEBEditionNameManger.getPhoneInterfaceVersion("WebEditionDataAccess");
+            Func<string, string, string> promotions = (ptypeIds, saleitemIds) => string.Join(",", edition.GetPromoGive(ptypeIds, "", "", "", "", saleitemIds, "", 20, 1, ref counts, "jobs641")
+                .Rows.Cast<System.Data.DataRow>().Select(r => r["pmNumberID"]));
+            Assert.Equal("M1", promotions("1", "S1"));
+            Assert.Equal(1, counts);
+            Assert.Equal("M3,M1", promotions("1,2", "S1"));
+            Assert.Equal(2, counts);
+        }
+
         private sealed class AuditTypes : DailyOfficeController
         {
             public AuditTypes(NameValueCollection form)

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
@@ -27,9 +28,13 @@ namespace DBUtility.WEBEditionName
             string promoName, int pageSize, int page, ref int counts,string DBName)
         {
             string strwhere = string.Empty;
+            // Each id of the comma-separated lists is its own parameter.
+            List<SqlParameter> parms = new List<SqlParameter>();
             if (ptypeId.Length != 0)
             {
-                strwhere = strwhere + string.Format(@" and ptypeid in ({0})", ptypeId);
+                string[] ptypeIds = ptypeId.Split(',');
+                strwhere = strwhere + string.Format(@" and ptypeid in ({0})", string.Join(",", ptypeIds.Select((id, i) => "@ptypeId" + i)));
+                parms.AddRange(ptypeIds.Select((id, i) => new SqlParameter("@ptypeId" + i, id)));
             }
             if (strDateLD.Length != 0)
             {
@@ -49,7 +54,9 @@ namespace DBUtility.WEBEditionName
             }
             if (saleitemid.Length != 0)
             {
-                strwhere = strwhere + string.Format(" and saleitemid in ({0}) ", saleitemid);
+                string[] saleitemids = saleitemid.Split(',');
+                strwhere = strwhere + string.Format(" and saleitemid in ({0}) ", string.Join(",", saleitemids.Select((id, i) => "@saleitemid" + i)));
+                parms.AddRange(saleitemids.Select((id, i) => new SqlParameter("@saleitemid" + i, id)));
             }
             if (promoName.Length != 0)
             {
@@ -63,9 +70,9 @@ namespace DBUtility.WEBEditionName
             //构造总条数SQL语句
             string sqlCount = String.Format(@"select count(1) from promotion0"
                                              + @" where pmid in (select pmid from promotion1 where 1=1 {1} group by pmid)  {0} ", strwhere, DBEdition.DBChannelWhere("promotion", "pgid"));
-            counts = Convert.ToInt32(DbHelperSQL.GetSingle(DataHelper.ConnectionStringLocalTransaction(DBName), sqlCount));
+            counts = Convert.ToInt32(DbHelperSQL.GetSingle(DataHelper.ConnectionStringLocalTransaction(DBName), sqlCount, parms.ToArray()));
             //返回DataTable
-            return DataHelper.QueryDatable(DataHelper.ConnectionStringLocalTransaction(DBName), sqlRecord);
+            return DbHelperSQL.Query(DataHelper.ConnectionStringLocalTransaction(DBName), sqlRecord, parms.ToArray()).Tables[0];
         }
 
         /// <summary>
