@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.Text;
 using System.Data;
+using System.Data.SqlClient;
 
 namespace DBUtility.WEBEditionName
 {
@@ -25,9 +27,17 @@ namespace DBUtility.WEBEditionName
         {
             string returnString = "";
             string SearchSql = "";
+            List<SqlParameter> parameters = new List<SqlParameter>();
             if (ParId != "")
             {
-                SearchSql = order + " where ParId in(" + ParId + ")";
+                string[] parIds = ParId.Split(',');
+                string[] names = new string[parIds.Length];
+                for (int i = 0; i < parIds.Length; i += 1)
+                {
+                    names[i] = "@ParId" + i;
+                    parameters.Add(new SqlParameter(names[i], parIds[i].Trim().Trim('\'')));
+                }
+                SearchSql = order + " where ParId in(" + string.Join(",", names) + ")";
             }
             if (ParId == "")
             {
@@ -205,7 +215,7 @@ namespace DBUtility.WEBEditionName
                     returnString = String.Concat(sqlTmp);
                 }
             }
-            return BaseBusinessLogic.Query(DBConnectionString.GetCon(DBName), returnString);
+            return DbHelperSQL.Query(Convert.ToString(DBConnectionString.GetCon(DBName)), returnString, parameters.ToArray()).Tables[0];
 
         }
 
