@@ -161,13 +161,22 @@ namespace DBUtility.WEBEditionName
         {
             string countSql = "";
             string leaf = "";
+            SQLiteParameter[] parameters = new SQLiteParameter[0];
             if (parid == "")
             {
                 leaf = " AND LE.LEAFLAG=1";
             }
             else
             {
-                leaf = " AND LE.PARID IN (" + parid + ")";
+                string[] parids = parid.Split(',');
+                string[] names = new string[parids.Length];
+                parameters = new SQLiteParameter[parids.Length];
+                for (int i = 0; i < parids.Length; i += 1)
+                {
+                    names[i] = "@parid" + i;
+                    parameters[i] = new SQLiteParameter(names[i], parids[i].Trim().Trim('\''));
+                }
+                leaf = " AND LE.PARID IN (" + string.Join(",", names) + ")";
             }
             if (nameORcode != "")
             {
@@ -181,7 +190,7 @@ namespace DBUtility.WEBEditionName
                 }
             }
             countSql = countSql + " FROM DBA.SYSTABUP LE WHERE LE.CODE IS NOT NULL " + leaf + "";
-            return Convert.ToInt32(DBHelperSQLite.GetSingle(Common.GetDataSource(DBName), countSql));
+            return Convert.ToInt32(DBHelperSQLite.GetSingle(Common.GetDataSource(DBName), countSql, parameters));
         }
 
         /// <summary>
