@@ -16,9 +16,9 @@ namespace DBUtility
             return DbHelperSQL.ExecuteSql(Convert.ToString(connection), sql);
         }
 
-        public static DataTable Query(object connection, string returnString)
+        public static DataTable Query(object connection, string returnString, params SqlParameter[] parameters)
         {
-            return DbHelperSQL.Query(Convert.ToString(connection), returnString).Tables[0];
+            return DbHelperSQL.Query(Convert.ToString(connection), returnString, parameters).Tables[0];
         }
     }
 }

@@ -11,14 +11,14 @@ namespace DBUtility
 {
     internal static partial class PageDataAccessWEBEditionName
     {
-        public static DataTable GetDataTable(object connection, string mssqlStr)
+        public static DataTable GetDataTable(object connection, string mssqlStr, params SqlParameter[] parameters)
         {
-            return DbHelperSQL.Query(Convert.ToString(connection), mssqlStr).Tables[0];
+            return DbHelperSQL.Query(Convert.ToString(connection), mssqlStr, parameters).Tables[0];
         }
 
-        public static object GetSingle(object connection, string counttSqlStr)
+        public static object GetSingle(object connection, string counttSqlStr, params SqlParameter[] parameters)
         {
-            return DbHelperSQL.GetSingle(Convert.ToString(connection), counttSqlStr);
+            return DbHelperSQL.GetSingle(Convert.ToString(connection), counttSqlStr, parameters);
         }
 
         public static string openConnection(string dBName)

@@ -58,8 +58,8 @@ namespace DBUtility.WEBEditionName
                 default: break;
             }
 
-            count = CommonWEBEditionName_A8.ConvertToInt(DbHelperSQL.GetSingle(PageDataAccessWEBEditionName.openConnection(DBName), counttSqlStr, parms.ToArray()));
-            return DbHelperSQL.Query(PageDataAccessWEBEditionName.openConnection(DBName), mssqlStr, parms.ToArray()).Tables[0];
+            count = CommonWEBEditionName_A8.ConvertToInt(PageDataAccessWEBEditionName.GetSingle(PageDataAccessWEBEditionName.openConnection(DBName), counttSqlStr, parms.ToArray()));
+            return PageDataAccessWEBEditionName.GetDataTable(PageDataAccessWEBEditionName.openConnection(DBName), mssqlStr, parms.ToArray());
         }
 
         public override DataTable GetPhotoDataList(string pagetype, string beginDate, string endDate, string btypeID, string imgType, string userID, int page, int pageSize, ref int count, string DBName)
@@ -89,8 +89,8 @@ namespace DBUtility.WEBEditionName
             counttSqlStr = string.Format("select sum({0}) from {1} a left join Stock b on a.btypeID=b.btypeID{2}", "1", "Photo", strWhere);
             mssqlStr = string.Format("{0}{1}{2}{3}{4}", PagingDataWEBEditionName_A8.GetSqlString(1, "", "a.ID desc"), "select * from (", string.Format("select a.FID,a.ID,a.BillID,a.BillCode,a.BillDate,a.STime,a.Etime,a.btypeID,e.btypeName,e.typeName as RockName,d.UserCode,d.UserName,a.UserType,a.ArriveTime,a.LA,a.LO,a.PlatAddr,a.BatteryVoltage,a.Addr,a.Sys,a.Machine,a.MacAddr,d.Lock as UserLock,b.btypeName as Memo,a.NetType,a.PType,case when a.PType = 0 then '' else (select top 1 typeName from 字典类型表 where 字典类型表.typeId=(case when a.PType= 7 then {0} when a.PType = 1 then {1} when a.PType = 4 then {2} when a.PType = 5 then {3} when a.PType = 2 then {4} when a.PType = 3 then {5} else '' end)) end as PhotoType,a.UploadStatus from Photo a left join Stock b on a.btypeID = b.btypeID left join 字典类型表 c on b.typeID = c.typeID left join Stock e on b.btypeID = e.btypeID left join UserInfo d on a.UserID = d.UserID ", EnumWEBEditionName.PhotoType2TBPhotoType(PhotoType.Work), EnumWEBEditionName.PhotoType2TBPhotoType(PhotoType.PatrolRecord), EnumWEBEditionName.PhotoType2TBPhotoType(PhotoType.Check), EnumWEBEditionName.PhotoType2TBPhotoType(PhotoType.Unusual), EnumWEBEditionName.PhotoType2TBPhotoType(PhotoType.Transfer), EnumWEBEditionName.PhotoType2TBPhotoType(PhotoType.SaleVisit)), strWhere, ") as temp where ", PagingDataWEBEditionName_A8.GetSqlWhereString(1, "ID"));
 
-            count = CommonWEBEditionName_A8.ConvertToInt(DbHelperSQL.GetSingle(PageDataAccessWEBEditionName.openConnection(DBName), counttSqlStr, parms.ToArray()));
-            return DbHelperSQL.Query(PageDataAccessWEBEditionName.openConnection(DBName), mssqlStr, parms.ToArray()).Tables[0];
+            count = CommonWEBEditionName_A8.ConvertToInt(PageDataAccessWEBEditionName.GetSingle(PageDataAccessWEBEditionName.openConnection(DBName), counttSqlStr, parms.ToArray()));
+            return PageDataAccessWEBEditionName.GetDataTable(PageDataAccessWEBEditionName.openConnection(DBName), mssqlStr, parms.ToArray());
         }
 
         public override DataTable GetPhotoUrl(string pagetype, string beginDate, string endDate, string btypeID, string imgType, string userID, string billID, string DBName)
@@ -153,7 +153,7 @@ namespace DBUtility.WEBEditionName
             }
             mssqlStr = string.Format("{0}{1}{2}{3}{4}{5}{6}", PagingDataWEBEditionName_A8.GetSqlString(1, "", "a.ID desc"), "select * from (select c.Pic1,c.Pic2,c.Pic3,c.Pic4,c.pic5,convert (nvarchar (50),'../upload/' + a.BillCode + '.zip') as Url from ", exp_column, " a left join Stock b on a.btypeID = b.btypeID left join PhotoUrl c on a.BillCode = c.BillCode where a.BillCode is not null ", strWhere, ") as temp where ", PagingDataWEBEditionName_A8.GetSqlWhereString(1, "BillID"));
 
-            return DbHelperSQL.Query(PageDataAccessWEBEditionName.openConnection(DBName), mssqlStr, parms.ToArray()).Tables[0];
+            return PageDataAccessWEBEditionName.GetDataTable(PageDataAccessWEBEditionName.openConnection(DBName), mssqlStr, parms.ToArray());
         }
     }
 }

@@ -215,7 +215,7 @@ namespace DBUtility.WEBEditionName
                     returnString = String.Concat(sqlTmp);
                 }
             }
-            return DbHelperSQL.Query(Convert.ToString(DBConnectionString.GetCon(DBName)), returnString, parameters.ToArray()).Tables[0];
+            return BaseBusinessLogic.Query(DBConnectionString.GetCon(DBName), returnString, parameters.ToArray());
 
         }
 
