@@ -47,8 +47,8 @@ namespace DBUtility.WEBEditionName
                 + @" CASE WHEN bs.SnapTime is null THEN PP.WorkDate  else bs.SnapTime  END as SnapTime ,";
             cmd[1] = chkShow;
             cmd[2] = @" FillName,n.num FillBillNm,k.name as Efullname from s_BasePhoto L"
-                + @" inner join s_";
-            cmd[3] = where;
+                + @" inner join ";
+            cmd[3] = QuoteName("s_" + where);
             cmd[4] = @" U ON L.Id=U.id"
                 + @" left join P_Worklog pp on pp.num=u.BillNum "
                 + @" inner join s_BaseTempletDetailImageType T on L.TypeNum=T.TypeNum "
@@ -78,8 +78,8 @@ namespace DBUtility.WEBEditionName
                 + " CASE WHEN bs.SnapTime is null THEN PP.WorkDate  else bs.SnapTime  END as SnapTime ,";
             dsn[1] = chkShow;
             dsn[2] = " FillName,n.num FillBillNm,k.name as Efullname from s_BasePhoto L"
-                + " inner join s_";
-            dsn[3] = where;
+                + " inner join ";
+            dsn[3] = QuoteName("s_" + where);
             dsn[4] = " U ON L.Id=U.id"
                 + " left join P_Worklog pp on pp.num=u.BillNum "
                 + " inner join s_BaseTempletDetailImageType T on L.TypeNum=T.TypeNum "
