@@ -1043,6 +1043,19 @@ namespace Tests
             Assert.Equal(2, counts);
         }
 
+        // IxreDex_12_0 edition, GetModifyCustomerList: the customer changes of the asked customer and approval states, each filter value a parameter.
+        [Fact]
+        public void ModifyCustomerListOfTheIxreDexEditionFindsTheChangesOfTheCustomer()
+        {
+            Sql("jobs740", "create table sainomodify(id nvarchar(50), modifyid nvarchar(50), personid nvarchar(50), bumenid int, shperson nvarchar(50), modifyperson nvarchar(50), shzt int, shdate datetime,"
+                + " oldbtype nvarchar(50), newbtype nvarchar(50), modifydate datetime, modifystat int, PhotoFiles nvarchar(50), type nvarchar(10), customerid nvarchar(50));"
+                + " create table sh(id int, zt nvarchar(50)); create table shbumen(id int, name nvarchar(50)); drop table Users; create table users(number nvarchar(50), name nvarchar(50))");
+            Sql("jobs740", "insert into sainomodify(id, modifyid, shzt, customerid) values('1', 'M1', 1, 'C1'), ('2', 'M2', 2, 'C1'), ('3', 'M3', 3, 'C1'), ('4', 'M4', 1, 'C2')");
+
+            System.Data.DataTable rows = DBUtility.WEBEditionName.WEBEditionNameManger.getPhoneInterfaceVersion("IxreDex_12_0").GetModifyCustomerList("", "", "1,2", "", "", "", "C1", "", "jobs740");
+            Assert.Equal(new[] { "M1", "M2" }, rows.Rows.Cast<System.Data.DataRow>().Select(r => (string)r["modifyid"]).OrderBy(s => s));
+        }
+
         private sealed class AuditTypes : DailyOfficeController
         {
             public AuditTypes(NameValueCollection form)

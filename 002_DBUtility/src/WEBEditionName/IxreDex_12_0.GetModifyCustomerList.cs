@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.Text;
 using System.Data;
+using System.Data.SqlClient;
 using DBUtility;
 namespace DBUtility.WEBEditionName
 {
@@ -10,45 +12,76 @@ namespace DBUtility.WEBEditionName
 		{
 			DataTable dt = new DataTable();
 			string sqlParam = string.Empty;
+			List<SqlParameter> parameters = new List<SqlParameter>();
 			StringBuilder strSql = new StringBuilder();
 			if (datatype != null && !string.IsNullOrEmpty(datatype))
 			{
-				sqlParam = string.Concat(sqlParam, " and type='", datatype, "'");
+				sqlParam = string.Concat(sqlParam, " and type=@type");
+				parameters.Add(new SqlParameter("@type", datatype));
 			}
 			if (uploadliginid != null && !string.IsNullOrEmpty(uploadliginid))
 			{
-				sqlParam = string.Concat(sqlParam, " and modifyid=", uploadliginid);
+				sqlParam = string.Concat(sqlParam, " and modifyid=@modifyid");
+				parameters.Add(new SqlParameter("@modifyid", uploadliginid));
 			}
 			if (shnehezt != null && !string.IsNullOrEmpty(shnehezt))
 			{
 				if (shnehezt.Contains(","))
 				{
-					sqlParam = string.Concat(sqlParam, " and shzt in (", shnehezt, ")");
+					string[] ids = shnehezt.Split(',');
+					string[] names = new string[ids.Length];
+					for (int i = 0; i < ids.Length; i++)
+					{
+						names[i] = "@shzt" + i;
+						parameters.Add(new SqlParameter(names[i], ids[i].Trim()));
+					}
+					sqlParam = string.Concat(sqlParam, " and shzt in (", string.Join(",", names), ")");
 				}
 				else
 				{
-					sqlParam = string.Concat(sqlParam, " and shzt=", shnehezt);
+					sqlParam = string.Concat(sqlParam, " and shzt=@shzt");
+					parameters.Add(new SqlParameter("@shzt", shnehezt));
 				}
 			}
 			if (uploadzt != null && !string.IsNullOrEmpty(uploadzt))
 			{
 				if (uploadzt.Contains(","))
 				{
-					sqlParam = string.Concat(sqlParam, " and modifystat in (", uploadzt, ")");
+					string[] ids = uploadzt.Split(',');
+					string[] names = new string[ids.Length];
+					for (int i = 0; i < ids.Length; i++)
+					{
+						names[i] = "@modifystat" + i;
+						parameters.Add(new SqlParameter(names[i], ids[i].Trim()));
+					}
+					sqlParam = string.Concat(sqlParam, " and modifystat in (", string.Join(",", names), ")");
 				}
 				else
 				{
-					sqlParam = string.Concat(sqlParam, " and modifystat=", uploadzt);
+					sqlParam = string.Concat(sqlParam, " and modifystat=@modifystat");
+					parameters.Add(new SqlParameter("@modifystat", uploadzt));
 				}
 			}
 			if (loginUser != null && !string.IsNullOrEmpty(loginUser))
-				sqlParam = string.Concat(sqlParam, " and personid='", loginUser, "'");
+			{
+				sqlParam = string.Concat(sqlParam, " and personid=@personid");
+				parameters.Add(new SqlParameter("@personid", loginUser));
+			}
 			if (stardate != null && !string.IsNullOrEmpty(stardate))
-				sqlParam = string.Concat(sqlParam, " and modifydate>='", stardate, "'");
+			{
+				sqlParam = string.Concat(sqlParam, " and modifydate>=@stardate");
+				parameters.Add(new SqlParameter("@stardate", stardate));
+			}
 			if (enddate != null && !string.IsNullOrEmpty(enddate))
-				sqlParam = string.Concat(sqlParam, " and modifydate<'", enddate, "'");
+			{
+				sqlParam = string.Concat(sqlParam, " and modifydate<@enddate");
+				parameters.Add(new SqlParameter("@enddate", enddate));
+			}
 			if (customerId != null && !string.IsNullOrEmpty(customerId))
-				sqlParam = string.Concat(sqlParam, " and customerid=", customerId);
+			{
+				sqlParam = string.Concat(sqlParam, " and customerid=@customerid");
+				parameters.Add(new SqlParameter("@customerid", customerId));
+			}
 			strSql.Append(" select modifyid,personid,");
 			strSql.Append(" (select zt from sh where id=shzt) zt,");
 			strSql.Append(" (select name from shbumen where id=bumenid) bumenName,");
@@ -59,7 +92,7 @@ namespace DBUtility.WEBEditionName
 			strSql.Append(" from sainomodify ");
 			strSql.Append(" where id<>'' ");
 			strSql.Append(sqlParam);
-			dt = Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), strSql.ToString()).Tables[0];
+			dt = Lookups.ConnectionFactory.GetDbHelper(DBName).Query(strSql.ToString(), parameters.ToArray()).Tables[0];
 			return dt;
 		}
 
