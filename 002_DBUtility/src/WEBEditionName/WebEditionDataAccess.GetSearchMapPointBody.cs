@@ -74,7 +74,7 @@ namespace DBUtility.WEBEditionName
             }
             if (clbs.Customer == "发站" || clbs.Customer == "发站开票区域" || clbs.Customer == "发站工序" || clbs.Customer == "到站" || clbs.Customer == "到站开票区域" || clbs.Customer == "到站工序")
             {
-                string[] item = new string[] { strWhere, "d.commercialname=", clbs.GPSDevice, " and d.start_city like '%", startTime[0], "' and d.dest_city like '%", endTime[0], "'" };
+                string[] item = new string[] { strWhere, "d.commercialname=", clbs.GPSDevice, " and d.start_city like '%", EscapeSqlLiteral(startTime[0]), "' and d.dest_city like '%", EscapeSqlLiteral(endTime[0]), "'" };
                 strWhere = string.Concat(item);
             }
             else if ((clbs.Customer == "驻扎城市" || clbs.Customer == "驻扎城市开票区域" || clbs.Customer == "驻扎城市工序") && clbs.IsHasWayBillOrDevice == 1)
@@ -100,7 +100,7 @@ namespace DBUtility.WEBEditionName
             {
                 if (int.Parse(clbs.CarDispatchBillMode) == 0)
                 {
-                    object[] carDispatchBillMode = new object[] { strWhere, " and to_char(", timeWhereExec, ",'yyyy-mm') >= '", clbs.StartTime, "' and to_char(", timeWhereExec, ",'yyyy-mm') <= '", clbs.EndTime, "'" };
+                    object[] carDispatchBillMode = new object[] { strWhere, " and to_char(", timeWhereExec, ",'yyyy-mm') >= '", EscapeSqlLiteral(clbs.StartTime), "' and to_char(", timeWhereExec, ",'yyyy-mm') <= '", EscapeSqlLiteral(clbs.EndTime), "'" };
                     strWhere = string.Concat(carDispatchBillMode);
                     if (pb.Rows.Count > 0)
                     {
@@ -109,7 +109,7 @@ namespace DBUtility.WEBEditionName
                 }
                 else if (int.Parse(clbs.CarDispatchBillMode) == 1)
                 {
-                    object[] objArray = new object[] { strWhere, " and to_char(a.createtime,'yyyy-mm') >= '", clbs.StartTime, "' and to_char(a.createtime,'yyyy-mm') <= '", clbs.EndTime, "'" };
+                    object[] objArray = new object[] { strWhere, " and to_char(a.createtime,'yyyy-mm') >= '", EscapeSqlLiteral(clbs.StartTime), "' and to_char(a.createtime,'yyyy-mm') <= '", EscapeSqlLiteral(clbs.EndTime), "'" };
                     strWhere = string.Concat(objArray);
                 }
             }
