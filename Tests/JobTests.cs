@@ -590,6 +590,27 @@ namespace Tests
             Assert.Equal("2:10001,10002", page("1", "th", 1));
         }
 
+        private sealed class Business : DataQueryController
+        {
+            public Business(NameValueCollection query)
+            {
+                Initialize(new RequestContext(new SignedIn("7", query), new RouteData()));
+            }
+        }
+
+        // DataQueryController.GetShowBusiness by principal: the business of the stores assigned to the signed-in user, whatever id the request names.
+        [Fact]
+        public void ShowBusinessByPrincipalListsTheStoresOfTheSignedInUser()
+        {
+            Sql("", "create table t_business(BusinessID nvarchar(50), CustomerID int); create table t_assigned(assigned_StoreId int, status int, etype int, assigned_type int, pid int)");
+            Sql("", "insert into t_business values('B1', 101), ('B2', 102); insert into t_assigned values(101, 0, 59764, 56704, 7), (102, 0, 59764, 56704, 8)");
+
+            Func<string, string> rows = id => string.Join(",", ((AjaxTableResult<object>)Assert.IsType<JsonResult>(new Business(new NameValueCollection { ["Auth_IsLook"] = "1", ["Auth_ID"] = id })
+                .GetShowBusiness()).Data).dTable.Rows.Cast<System.Data.DataRow>().Select(r => r["BusinessID"]));
+            Assert.Equal("B1", rows(null));
+            Assert.Equal("B1", rows("8"));
+        }
+
         // W11 (DraviDexV40 edition, WLTManageController.SavePromoGive): the bill's gift promotions come a page at a time after the rows skipped, with the count of all.
         [Fact]
         public void PromoGiveListOfTheDraviDexEditionPagesTheBillsPromotions()

@@ -20,7 +20,7 @@ namespace EVTAVIA.Controllers
                  string fitleJoin="";
                  if(Convert.ToInt32(Request["Auth_IsLook"])==(int)LookDataFitle.ByPrincipal)
                  {
-                      fitleJoin=" and CustomerID in (select assigned_StoreId from t_assigned where status=0 and etype=59764 and assigned_type=56704 and pid="+Convert.ToInt32(Request["Auth_ID"])+")";
+                      fitleJoin=" and CustomerID in (select assigned_StoreId from t_assigned where status=0 and etype=59764 and assigned_type=56704 and pid="+Convert.ToInt32(LoginId)+")";
                  }
 
                  if(Convert.ToInt32(Request["Auth_IsLook"])==(int)LookDataFitle.ByMyAssigned||Convert.ToInt32(Request["Auth_IsLook"])==(int)LookDataFitle.ByBoss)
@@ -28,8 +28,8 @@ namespace EVTAVIA.Controllers
                      string []arr=new string[6];
                      arr[0]=fitleJoin;
                      arr[1]=" and createuser='"+(GetCurrUserName() ?? "").Replace("'", "''")+"'";//只显示该用户录入的数据
-                     arr[2]=" and Jingxiaoshangid in (select etypeid from t_etypemapping where etype="+(int)ETypeType.Stores+" and pid='"+Convert.ToInt32(Request["Auth_ID"])+"')";
-                     arr[3]=" and EmployeeID in (select equid from t_employees where etype="+(int)ETypeType.Employee+" and assigned_type=56791 and pid="+Convert.ToInt32(Request["Auth_ID"])+")";
+                     arr[2]=" and Jingxiaoshangid in (select etypeid from t_etypemapping where etype="+(int)ETypeType.Stores+" and pid='"+Convert.ToInt32(LoginId)+"')";
+                     arr[3]=" and EmployeeID in (select equid from t_employees where etype="+(int)ETypeType.Employee+" and assigned_type=56791 and pid="+Convert.ToInt32(LoginId)+")";
                      arr[4]="and Status = 0";
                      arr[5]="and ( State = 0 or State = 2 )";
                      fitleJoin=String.Concat(arr);
