@@ -46,6 +46,7 @@ namespace Tests
         {
             private IPrincipal user;
             private readonly HttpRequestBase request;
+            private readonly HttpResponseBase response = new Reply();
             public SignedIn(string userId, NameValueCollection query = null)
             {
                 user = new GenericPrincipal(new FormsIdentity(new FormsAuthenticationTicket(1, "admin", DateTime.Now, DateTime.Now.AddHours(1), false, userId)), null);
@@ -54,6 +55,35 @@ namespace Tests
             public override IPrincipal User { get => user; set => user = value; }
             public override HttpSessionStateBase Session => null;
             public override HttpRequestBase Request => request;
+            public override HttpResponseBase Response => response;
+        }
+
+        private sealed class Reply : HttpResponseBase
+        {
+            private readonly HttpCookieCollection cookies = new HttpCookieCollection();
+            public override HttpCookieCollection Cookies => cookies;
+        }
+
+        /// <summary>
+        /// The name of the ticket that signing in writes (the forms settings need the site's virtual path, which the host gives).
+        /// </summary>
+        private static string TicketName(string password)
+        {
+            AppDomain.CurrentDomain.SetData(".appVPath", "/");
+            SignedIn context = new SignedIn("");
+            LoginController login = new LoginController();
+            login.ControllerContext = new ControllerContext(context, new RouteData(), login);
+            login.FormsAuthen("7", "admin", "IxreDex_12_0", "jobs760", "01", password, "G1", "1", "CS");
+            return FormsAuthentication.Decrypt(context.Response.Cookies[FormsAuthentication.FormsCookieName].Value).Name;
+        }
+
+        // Signing in (LoginController.FormsAuthen): the ticket's name, which the pages read the user from, does not carry the password.
+        [Fact]
+        public void SignInTicketDoesNotCarryThePassword()
+        {
+            string name = TicketName("secret");
+            Assert.StartsWith("admin", name);
+            Assert.DoesNotContain("secret", name);
         }
 
         private sealed class Home : HomeController

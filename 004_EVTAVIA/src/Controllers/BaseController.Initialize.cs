@@ -15,8 +15,8 @@ namespace EVTAVIA.Controllers
 
         /// <summary>
         /// Fills the signed-in user from the forms ticket that LoginController.FormsAuthen wrote: UserData holds
-        /// the user id, the ticket name holds name, edition, database, account set, password, system type, limit
-        /// group and auto-sync, in that order and with that separator.
+        /// the user id, the ticket name holds name, edition, database, account set, an empty field (the password
+        /// is not kept), system type, limit group and auto-sync, in that order and with that separator.
         /// </summary>
         protected override void Initialize(RequestContext requestContext)
         {

@@ -198,7 +198,7 @@ namespace EVTAVIA.Controllers
         /// <param name="editionName">系统版本名称</param>
         /// <param name="dBName">数据库</param>
         /// <param name="ztcode">账套</param>
-        /// <param name="pwd">密码</param>
+        /// <param name="pwd">密码（不写入票据：票据中该位置为空）</param>
         /// <param name="LimitGroupID">菜单权限组</param>
         /// <param name="LimitAutoSync">是否自动更新</param>
         /// <param name="systype">系统产品标识码：CS=CS绿标系统;OS=OS绿标系统;US=US绿标系统;MD=MD绿标系统;基础包标准版=JC</param>
@@ -206,7 +206,7 @@ namespace EVTAVIA.Controllers
         {
             bool rememberPass = true;
 
-            string ticketName = name + StringTable.GetString(28632) + editionName + StringTable.GetString(28632) + dBName + StringTable.GetString(28632) + ztcode + StringTable.GetString(28632) + pwd + StringTable.GetString(28632) + systype + StringTable.GetString(28632) + LimitGroupID + StringTable.GetString(28632) + LimitAutoSync + StringTable.GetString(28632) + Guid.NewGuid().ToString(StringTable.GetString(40196));
+            string ticketName = name + StringTable.GetString(28632) + editionName + StringTable.GetString(28632) + dBName + StringTable.GetString(28632) + ztcode + StringTable.GetString(28632) + "" + StringTable.GetString(28632) + systype + StringTable.GetString(28632) + LimitGroupID + StringTable.GetString(28632) + LimitAutoSync + StringTable.GetString(28632) + Guid.NewGuid().ToString(StringTable.GetString(40196));
 
             HttpCookie authCookie = FormsAuthentication.GetAuthCookie(ticketName, rememberPass);
             FormsAuthenticationTicket ticket = FormsAuthentication.Decrypt(authCookie.Value);
