@@ -28,14 +28,7 @@ namespace DBUtility.WEBEditionName
 			{
 				if (shnehezt.Contains(","))
 				{
-					string[] ids = shnehezt.Split(',');
-					string[] names = new string[ids.Length];
-					for (int i = 0; i < ids.Length; i++)
-					{
-						names[i] = "@shzt" + i;
-						parameters.Add(new SqlParameter(names[i], ids[i].Trim()));
-					}
-					sqlParam = string.Concat(sqlParam, " and shzt in (", string.Join(",", names), ")");
+					sqlParam = string.Concat(sqlParam, " and shzt in (", InListParameters(shnehezt, "@shzt", parameters), ")");
 				}
 				else
 				{
@@ -47,14 +40,7 @@ namespace DBUtility.WEBEditionName
 			{
 				if (uploadzt.Contains(","))
 				{
-					string[] ids = uploadzt.Split(',');
-					string[] names = new string[ids.Length];
-					for (int i = 0; i < ids.Length; i++)
-					{
-						names[i] = "@modifystat" + i;
-						parameters.Add(new SqlParameter(names[i], ids[i].Trim()));
-					}
-					sqlParam = string.Concat(sqlParam, " and modifystat in (", string.Join(",", names), ")");
+					sqlParam = string.Concat(sqlParam, " and modifystat in (", InListParameters(uploadzt, "@modifystat", parameters), ")");
 				}
 				else
 				{

@@ -30,14 +30,7 @@ namespace DBUtility.WEBEditionName
             List<SqlParameter> parameters = new List<SqlParameter>();
             if (ParId != "")
             {
-                string[] parIds = ParId.Split(',');
-                string[] names = new string[parIds.Length];
-                for (int i = 0; i < parIds.Length; i += 1)
-                {
-                    names[i] = "@ParId" + i;
-                    parameters.Add(new SqlParameter(names[i], parIds[i].Trim().Trim('\'')));
-                }
-                SearchSql = order + " where ParId in(" + string.Join(",", names) + ")";
+                SearchSql = order + " where ParId in(" + InListParameters(ParId, "@ParId", parameters) + ")";
             }
             if (ParId == "")
             {
@@ -217,6 +210,22 @@ namespace DBUtility.WEBEditionName
             }
             return BaseBusinessLogic.Query(DBConnectionString.GetCon(DBName), returnString, parameters.ToArray());
 
+        }
+
+        /// <summary>
+        /// Each code of a comma list (trimmed, quotes around it taken off) as its own parameter, named prefix0, prefix1, ...;
+        /// returns their names, comma-separated, for an IN list.
+        /// </summary>
+        private static string InListParameters(string list, string prefix, List<SqlParameter> parameters)
+        {
+            string[] codes = list.Split(',');
+            string[] names = new string[codes.Length];
+            for (int i = 0; i < codes.Length; i += 1)
+            {
+                names[i] = prefix + i;
+                parameters.Add(new SqlParameter(names[i], codes[i].Trim().Trim('\'')));
+            }
+            return string.Join(",", names);
         }
 
         /// <summary>
