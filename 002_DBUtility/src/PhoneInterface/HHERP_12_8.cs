@@ -381,9 +381,9 @@ Left Join Wlt_Bill_1008 bi8 WITH(NOLOCK) on bp.BillID=bi8.BillID
                 havingStr = havingStr + " Gdsid in (" + Model.JsonClass.GetStockKWTypeAreaReport.GetGoods(back) + ") and ";
             }
             string[] array = new string[20];
-            array[0] = " and cargoAreaID in (select CargoAreaID from Bas_CargoArea where WLT_EndDate ='";
-            array[1] = Model.JsonClass.GetStockKWTypeAreaReport.GetGoodsTypeStyleId(back);
-            array[2] = "' ";
+            array[0] = " and cargoAreaID in (select CargoAreaID from Bas_CargoArea where WLT_EndDate =";
+            array[1] = ClassLibraryMD.Common.SQLEncode(Model.JsonClass.GetStockKWTypeAreaReport.GetGoodsTypeStyleId(back) ?? "");
+            array[2] = " ";
             string Where = string.Concat(array);
             string sql = @"select a.GoodsId,c.GdsName as GoodsName,a.GoodsUnit,Sum(UsableQty) as UsableQty from (
  select s.GoodsID,s.pid,cargoAreaID,cargoID,s.CargoSpaceID,GoodsTypeBasePID,goodsTypeName,GoodsTypeBarCode,Min(PDate) as PDate,Sum(Qty1-Qty3-Qty7-Qty10-Qty2-QtyBorad1) as UsableQty
