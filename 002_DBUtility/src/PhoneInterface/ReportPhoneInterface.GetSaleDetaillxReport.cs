@@ -71,7 +71,7 @@ namespace DBUtility.PhoneInterface
             }
             else
             {
-                InstanceHolder1303.SetValue(model, SingletonHolder0104.Append(StringTable.GetString(4204703), Marker070.GetValue(model)));
+                InstanceHolder1303.SetValue(model, SingletonHolder0104.Append(StringTable.GetString(4204703), Marker070.GetValue(model)?.Replace("'", "''")));
             }
             if (string.Equals(ProtectedHolder063.GetValue(model), StringTable.GetString(70850)))
             {
@@ -146,7 +146,7 @@ namespace DBUtility.PhoneInterface
             sqlParts[9] = QvalueA;
             sqlParts[10] = StringTable.GetString(5590914);
             sqlParts[11] = Marker070.GetValue(model);
-            sqlParts[12] = ProtectedHolder063.GetValue(model);
+            sqlParts[12] = model.DateType;
 
             result = string.Format(string.Concat(sqlParts), Holder047.GetValue(model), AFormat, paymentValue);
             return SingletonHolder022.ExecuteDataSet(DBUtility.DBManager.SQLDBManger.getDbHelper(Marker044.GetValue(model)), result).Tables[IntConstants.GetInt(272736)];
