@@ -264,6 +264,7 @@ namespace DBUtility
 
         public DataSet Query(string SQLString, params SqlParameter[] cmdParms) => Fill(connStr, CommandType.Text, SQLString, cmdParms);
         public DataSet Query(string SQLString, int Times) => Fill(connStr, CommandType.Text, SQLString, null, Times);
+        public DataSet Query(string SQLString, int Times, params SqlParameter[] cmdParms) => Fill(connStr, CommandType.Text, SQLString, cmdParms, Times);
         public DataSet QueryBySql(string SQLString) => Query(SQLString);
         public DataSet DS_Combo_GetGM_MD5(string SQLString) => Query(SQLString);
         public DataSet ExecuteQuery(string SQLString) => Query(SQLString);

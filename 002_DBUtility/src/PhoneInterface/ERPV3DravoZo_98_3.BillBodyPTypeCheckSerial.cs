@@ -3,6 +3,7 @@ using Model;
 using Model.JsonClass;
 using System;
 using System.Data;
+using System.Data.SqlClient;
 using System.Linq;
 using System.Text;
 
@@ -183,9 +184,16 @@ namespace DBUtility.PhoneInterface
             object[] dParas = new object[4];
             dParas[0] = beginDate == null ? null : beginDate.Replace("'", "''");
             dParas[1] = endDate == null ? null : endDate.Replace("'", "''");
-            dParas[2] = STypeID;
+            // Each id of the store type list (trimmed, quotes around it taken off) is its own parameter.
+            string[] sTypeIDs = STypeID.Split(',');
+            SqlParameter[] sTypeParms = new SqlParameter[sTypeIDs.Length];
+            for (int i = 0; i < sTypeIDs.Length; i++)
+            {
+                sTypeParms[i] = new SqlParameter("@STypeID" + i, sTypeIDs[i].Trim().Trim('\''));
+            }
+            dParas[2] = string.Join(",", sTypeParms.Select(p => p.ParameterName));
             dParas[3] = OperatorID;
-            return help.Query(string.Format(sql, dParas), 600).Tables[0];
+            return help.Query(string.Format(sql, dParas), 600, sTypeParms).Tables[0];
         }
     }
 }
