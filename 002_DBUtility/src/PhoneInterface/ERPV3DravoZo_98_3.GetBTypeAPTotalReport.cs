@@ -117,11 +117,11 @@ namespace DBUtility.PhoneInterface
                 string[] array = StringArrayFactory.CreateArray(IntConstants.GetInt(298060));
                 array[IntConstants.GetInt(298064)] = strDate1;
                 array[IntConstants.GetInt(298068)] = StringTable.GetString(4204821);
-                array[IntConstants.GetInt(298072)] = StaticHolder053.Get(model);
+                array[IntConstants.GetInt(298072)] = EscapeSqlText(StaticHolder053.Get(model));
                 array[IntConstants.GetInt(298076)] = StringTable.GetString(4204870);
-                array[IntConstants.GetInt(298080)] = StaticHolder053.Get(model);
+                array[IntConstants.GetInt(298080)] = EscapeSqlText(StaticHolder053.Get(model));
                 array[IntConstants.GetInt(298084)] = StringTable.GetString(4204919);
-                array[IntConstants.GetInt(298088)] = StaticHolder053.Get(model);
+                array[IntConstants.GetInt(298088)] = EscapeSqlText(StaticHolder053.Get(model));
                 array[IntConstants.GetInt(298092)] = StringTable.GetString(4209544);
                 strDate1 = string.Concat(array);
             }
