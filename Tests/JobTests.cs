@@ -1160,5 +1160,20 @@ namespace Tests
             Sql("jobs500", "insert into Users(loginid, Admin) values('U1', 1), ('U2', 0)");
             Assert.Equal(new[] { true, false }, new[] { "U1", "U2" }.Select(u => new ImageQueryService().IsBelratorAdmin("jobs500", u)));
         }
+
+        // IxreDex_12_0 edition, DeleteModifyBtype and GetUpdateCustomerImage: a change record with a text id such as C1 is marked deleted, and its photos are read.
+        [Fact]
+        public void ModifyRecordOfTheIxreDexEditionWithATextIdIsDeletedAndItsPhotosRead()
+        {
+            Sql("jobs800", "create table sainomodify(id nvarchar(50), is_del nvarchar(5), oldbtype nvarchar(50), modifytype nvarchar(10));"
+                + " create table sainomodifyphoto(fileID int, FileName nvarchar(50), FilePath nvarchar(50), FileSiz int, PhotoFiles nvarchar(50), is_del nvarchar(5), modifyId nvarchar(50))");
+            Sql("jobs800", "insert into sainomodify values('C1', '0', 'B1', '1'), ('C2', '0', 'B2', '1'); insert into sainomodifyphoto values(1, 'a.jpg', 'p', 10, 'f', '0', 'C1')");
+
+            DBUtility.WEBEditionName.BaseWEBEditionName edition = DBUtility.WEBEditionName.WEBEditionNameManger.getPhoneInterfaceVersion("IxreDex_12_0");
+            System.Data.DataRow photo = edition.GetUpdateCustomerImage("C1", "jobs800").Rows.Cast<System.Data.DataRow>().Single();
+            Assert.Equal("a.jpg:B1", photo["FileName"] + ":" + photo["oldcustomerId"]);
+            Assert.Equal(1, edition.DeleteModifyBtype("C1", "jobs800"));
+            Assert.Equal(new[] { "3", "0" }, Db("jobs800").Query("select is_del from sainomodify order by id").Tables[0].Rows.Cast<System.Data.DataRow>().Select(r => (string)r["is_del"]));
+        }
     }
 }

@@ -85,8 +85,8 @@ namespace DBUtility.WEBEditionName
 		public override int DeleteModifyBtype(string id, string DBName)
 		{
 			StringBuilder strSql = new StringBuilder();
-			strSql.AppendFormat("UPDATE sainomodify SET is_del = '3' where id = {0}", id);
-			int ds = Lookups.DbExecutor.ExecuteNonQuery(Lookups.ConnectionFactory.GetDbHelper(DBName), strSql.ToString());
+			strSql.Append("UPDATE sainomodify SET is_del = '3' where id = @id");
+			int ds = Lookups.ConnectionFactory.GetDbHelper(DBName).ExecuteSql(strSql.ToString(), new SqlParameter("@id", id));
 			return ds;
 		}
 
@@ -94,15 +94,15 @@ namespace DBUtility.WEBEditionName
 		{
 			String[] sqlArr = new String[7];
 			sqlArr[0] = "SELECT fileID,FileName,FilePath,FileSiz,PhotoFiles,(SELECT s.oldbtype FROM sainomodify s where s.id = ";
-			sqlArr[1] = id;
+			sqlArr[1] = "@id";
 			sqlArr[2] = ") oldcustomerId,(SELECT s.modifytype FROM sainomodify s where s.id = ";
-			sqlArr[3] = id;
-			sqlArr[4] = ") modifytype FROM  sainomodifyphoto where is_del='0' AND  modifyId ='";
-			sqlArr[5] = id;
-			sqlArr[6] = "'";
+			sqlArr[3] = "@id";
+			sqlArr[4] = ") modifytype FROM  sainomodifyphoto where is_del='0' AND  modifyId =";
+			sqlArr[5] = "@id";
+			sqlArr[6] = "";
 
 			string sql = string.Concat(sqlArr);
-			DataTable dt = Lookups.DbCommandFactory.ExecuteDataSet(Lookups.ConnectionFactory.GetDbHelper(DBName), sql).Tables[0];
+			DataTable dt = Lookups.ConnectionFactory.GetDbHelper(DBName).Query(sql, new SqlParameter("@id", id)).Tables[0];
 			return dt;
 		}
 
