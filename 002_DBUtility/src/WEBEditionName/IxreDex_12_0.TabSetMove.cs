@@ -31,7 +31,7 @@ namespace DBUtility.WEBEditionName
                 s1 = string.Format(Assembly.Load("ClassLibraryMD").GetManifestResourceStream("ClassLibraryMD.BaseMoudle.Test.Test3.sql").ToSql(), typeName, "'");
             }
 
-            string[] getss = { Assembly.Load("ClassLibraryMD").GetManifestResourceStream("ClassLibraryMD.BaseMoudle.SQL.ImageViewShow.1.0.4.6.sql").ToSql(), Billid, "'", s1, Assembly.Load("ClassLibraryMD").GetManifestResourceStream("ClassLibraryMD.BaseMoudle.SQL.ImageViewShow.1.0.4.6.sql").ToSql1() };
+            string[] getss = { Assembly.Load("ClassLibraryMD").GetManifestResourceStream("ClassLibraryMD.BaseMoudle.SQL.ImageViewShow.1.0.4.6.sql").ToSql(), EscapeSqlLiteral(Billid), "'", s1, Assembly.Load("ClassLibraryMD").GetManifestResourceStream("ClassLibraryMD.BaseMoudle.SQL.ImageViewShow.1.0.4.6.sql").ToSql1() };
             string strSql = string.Concat(getss);
             return DBDal.NewInstance(DBName).GetDataTable(strSql);
         }
