@@ -22,7 +22,7 @@ namespace DBUtility
 
         public static int IsNum(string userID)
         {
-            return int.TryParse(Convert.ToString(userID), out int i) ? i : 0;
+            return int.TryParse(Convert.ToString(userID), out int i) ? 1 : 0;
         }
 
         public static void WriteLog(string p0)
