@@ -74,7 +74,7 @@ namespace DBUtility.PhoneInterface
             return DBHelper.GetDbHelper(back.DBName).ExecuteDataSet(cmd.ToStr(), parms.ToArray()).Tables[0];
         }
 
-        private static string BuildInParameterList(string prefix, string values, List<SqlParameter> parms)
+        internal static string BuildInParameterList(string prefix, string values, List<SqlParameter> parms)
         {
             var names = new List<string>();
             foreach (string item in values.Split(','))

@@ -2,6 +2,7 @@ using DBUtility;
 using Model;
 using Model.JsonClass;
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
@@ -185,15 +186,10 @@ namespace DBUtility.PhoneInterface
             dParas[0] = beginDate == null ? null : beginDate.Replace("'", "''");
             dParas[1] = endDate == null ? null : endDate.Replace("'", "''");
             // Each id of the store type list (trimmed, quotes around it taken off) is its own parameter.
-            string[] sTypeIDs = STypeID.Split(',');
-            SqlParameter[] sTypeParms = new SqlParameter[sTypeIDs.Length];
-            for (int i = 0; i < sTypeIDs.Length; i++)
-            {
-                sTypeParms[i] = new SqlParameter("@STypeID" + i, sTypeIDs[i].Trim().Trim('\''));
-            }
-            dParas[2] = string.Join(",", sTypeParms.Select(p => p.ParameterName));
+            List<SqlParameter> sTypeParms = new List<SqlParameter>();
+            dParas[2] = ERPA8Top_98_3.BuildInParameterList("@STypeID", STypeID, sTypeParms);
             dParas[3] = OperatorID;
-            return help.Query(string.Format(sql, dParas), 600, sTypeParms).Tables[0];
+            return help.Query(string.Format(sql, dParas), 600, sTypeParms.ToArray()).Tables[0];
         }
     }
 }
