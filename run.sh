@@ -31,7 +31,24 @@ case "$1" in
 test)
     build
     dotnet build stubs/SqlServerStandIn -nologo -v:q -clp:NoSummary
-    mono "$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" Tests/bin/Debug/Tests.dll -parallel none
+    # Mono can hang as it unloads the tests' application domain after the last test (its timer thread, aborted in the
+    # middle of a sort, dies of an unhandled exception). Each result is printed by then ("Finished:"), so a runner still
+    # alive a minute after that is stopped, and the run is judged by the failures it printed.
+    mkdir -p "$RUN"; log=$RUN/tests.log
+    mono "$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" Tests/bin/Debug/Tests.dll -parallel none > >(tee "$log") 2>&1 &
+    runner=$!
+    left=60
+    while kill -0 $runner 2>/dev/null && [ $left -gt 0 ]; do
+        if grep -q '^ *Finished: ' "$log"; then left=$((left - 1)); fi
+        sleep 1
+    done
+    if kill -0 $runner 2>/dev/null; then
+        kill -9 $runner
+        echo "the test runner did not end after the tests; stopped" >&2
+        if grep -qE '\[FAIL\]|Failure|FATAL ERROR' "$log"; then exit 1; fi
+    else
+        wait $runner
+    fi
     ;;
 start)
     build
