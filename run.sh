@@ -43,7 +43,7 @@ test)
         sleep 1
     done
     if kill -0 $runner 2>/dev/null; then
-        kill -9 $runner
+        kill -9 $runner 2>/dev/null || true
         echo "the test runner did not end after the tests; stopped" >&2
         if grep -qE '\[FAIL\]|Failure|FATAL ERROR' "$log"; then exit 1; fi
     else
